@@ -49,62 +49,62 @@ public class LibSlash : MonoBehaviour {
 				Ray ray = mainCamera.ScreenPointToRay(t.position);
 				RaycastHit hit = new RaycastHit();
 				
-				if(!Physics.Raycast(ray,out hit,float.PositiveInfinity,layerNotHud.value)){
-						if(hit.collider.tag != "Sprite_bullet3"){
+				if(Physics.Raycast(ray,out hit,float.PositiveInfinity,layerNotHud.value)){
+						if(hit.collider.tag == "Sprite_bullet3"){
 							Debug.Log("asdghj");
 							// A break force of 1 lets almost any load snap the hinge joint on the
 							// next physics step, which releases that rope segment.
 							level1.rope[0].hingeJoint.breakForce = 1;
 						}
-					   else if(hit.collider.tag != "Sprite_bullet4"){
+					   else if(hit.collider.tag == "Sprite_bullet4"){
 							Debug.Log("asdghj");
 							level1.rope[1].hingeJoint.breakForce = 1;
 						}
-					    else if(hit.collider.tag != "Sprite_bullet5"){
+					    else if(hit.collider.tag == "Sprite_bullet5"){
 							Debug.Log("asdghj");
 							level1.rope[2].hingeJoint.breakForce = 1;
 						}
-					    else if(hit.collider.tag != "Sprite_bullet6"){
+					    else if(hit.collider.tag == "Sprite_bullet6"){
 							Debug.Log("asdghj");
 							level1.rope[3].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet7"){
+						else if(hit.collider.tag == "Sprite_bullet7"){
 							Debug.Log("asdghj");
 							level1.rope[4].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet8"){
+						else if(hit.collider.tag == "Sprite_bullet8"){
 							Debug.Log("asdghj");
 							level1.rope[5].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet9"){
+						else if(hit.collider.tag == "Sprite_bullet9"){
 							Debug.Log("asdghj");
 							level1.rope[6].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet10"){
+						else if(hit.collider.tag == "Sprite_bullet10"){
 							Debug.Log("asdghj");
 							level1.rope[7].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet11"){
+						else if(hit.collider.tag == "Sprite_bullet11"){
 							Debug.Log("asdghj");
 							level1.rope[8].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet12"){
+						else if(hit.collider.tag == "Sprite_bullet12"){
 							Debug.Log("asdghj");
 							level1.rope[9].hingeJoint.breakForce = 1;
 					   }
-						else if(hit.collider.tag != "Sprite_bullet13"){
+						else if(hit.collider.tag == "Sprite_bullet13"){
 							Debug.Log("asdghj");
 							level1.rope[10].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet14"){
+						else if(hit.collider.tag == "Sprite_bullet14"){
 							Debug.Log("asdghj");
 							level1.rope[11].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet15"){
+						else if(hit.collider.tag == "Sprite_bullet15"){
 							Debug.Log("asdghj");
 							level1.rope[12].hingeJoint.breakForce = 1;
 						}
-						else if(hit.collider.tag != "Sprite_bullet16"){
+						else if(hit.collider.tag == "Sprite_bullet16"){
 							Debug.Log("asdghj");
 							level1.rope[13].hingeJoint.breakForce = 1;
 						}

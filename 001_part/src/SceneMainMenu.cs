@@ -68,7 +68,7 @@ public class SceneMainMenu : MonoBehaviour {
 			btnSound.transform.position=new  Vector3(10.5f,-5.5f,btnSound.transform.position.z);
 			btnMoreGames.transform.position=new  Vector3(6f,-5.5f,btnMoreGames.transform.position.z);
 		}
-		else if(fscreen <= 1.6){
+		else if(fscreen <= 1.6f){
 			btnSound.transform.position=new  Vector3(10.5f,-5.5f,btnSound.transform.position.z);
 			btnMoreGames.transform.position=new  Vector3(6f,-5.5f,btnMoreGames.transform.position.z);
 		}
