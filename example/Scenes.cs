@@ -56,6 +56,7 @@ public static class Scenes {
 		return go.AddComponent<T>();
 	}
 
+	/// <summary>A button sprite with its script; every button script holds its click as clipButton.</summary>
 	public static T Button<T>(string name, float x, float y, Transform parent = null) where T : MonoBehaviour, new() {
 		T script = Sprite(name, x, y, parent).gameObject.AddComponent<T>();
 		script.GetType().GetField("clipButton")?.SetValue(script, Audio("ClipButton"));

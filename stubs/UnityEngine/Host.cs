@@ -101,8 +101,8 @@ namespace UnityEngine {
 				foreach (MonoBehaviour b in Behaviours()) Send(b, "FixedUpdate");
 			}
 			foreach ((GameObject a, GameObject b) in contacts.ToArray()) {
-				foreach (MonoBehaviour m in a.GetComponents()) Send(m, "OnCollisionEnter", new Collision(b));
-				foreach (MonoBehaviour m in b.GetComponents()) Send(m, "OnCollisionEnter", new Collision(a));
+				foreach (MonoBehaviour m in Behaviours(a)) Send(m, "OnCollisionEnter", new Collision(b));
+				foreach (MonoBehaviour m in Behaviours(b)) Send(m, "OnCollisionEnter", new Collision(a));
 			}
 			contacts.Clear();
 			foreach (MonoBehaviour b in Behaviours()) Send(b, "Update");
@@ -113,13 +113,13 @@ namespace UnityEngine {
 			for (float t = 0; t < seconds - step / 2; t += step) Step(step);
 		}
 
-		private static MonoBehaviour[] GetComponents(this GameObject go) {
+		private static MonoBehaviour[] Behaviours(GameObject go) {
 			return go.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c).ToArray();
 		}
 
 		private static List<MonoBehaviour> Behaviours() {
 			List<MonoBehaviour> all = new List<MonoBehaviour>();
-			foreach (GameObject go in objects.ToArray()) all.AddRange(go.GetComponents());
+			foreach (GameObject go in objects.ToArray()) all.AddRange(Behaviours(go));
 			return all;
 		}
 
