@@ -20,8 +20,6 @@ namespace UnityEngine {
 
 	public struct RaycastHit {
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
 	}
 
 	public class Collision {
@@ -65,7 +63,7 @@ namespace UnityEngine {
 				if (!c || !c.enabled || (layerMask & (1 << go.layer)) == 0) continue;
 				if (Enter(ray, go.transform.position, Vector3.Scale(c.size, go.transform.lossyScale), out float t) && t <= nearest) {
 					nearest = t;
-					hitInfo = new RaycastHit { collider = c, point = ray.GetPoint(t), distance = t };
+					hitInfo = new RaycastHit { collider = c };
 				}
 			}
 			return hitInfo.collider != null;
