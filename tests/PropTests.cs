@@ -60,7 +60,7 @@ public class PropTests : Play {
 	}
 
 	[Fact]
-	public void GameplayMusicStartsOnlyWithSoundOnAndWhenNotPlaying() {
+	public void GameplayMusicStaysOffWithSoundOff() {
 		EventBtnSound.isSoundPlay = false;
 		EnterLevel(1);
 		AudioSource music = Find("ClipBGGameplay").GetComponent<AudioSource>();
@@ -69,8 +69,7 @@ public class PropTests : Play {
 
 	[Fact]
 	public void AnEasyBoxBreaksGrowsAndIsParkedAndEscapeGoesToTheMenu() {
-		Scenes.Camera<LevelEasy1>();
-		LevelEasy1 level = Find("Main Camera").GetComponent<LevelEasy1>();
+		LevelEasy1 level = Scenes.Camera<LevelEasy1>();
 		level.box1 = Scenes.Sprite("box1", -2, 0);
 		level.box2 = Scenes.Sprite("box2", 2, 0);
 		CollidableSmapah.isOrganikTrashed = true;
