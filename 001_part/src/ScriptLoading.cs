@@ -41,8 +41,8 @@ public class ScriptLoading : MonoBehaviour {
 		bgMainClip=GameObject.Find("ClipBGMain");
 		bgMainClipMap=GameObject.Find("ClipBGMainMap");
 
-		// Either menu music object may be absent. The null checks below skip the volume changes
-		// for a missing one.
+		// Either menu music object, or its AudioSource, may be absent. The null checks below skip
+		// the volume changes for a missing source.
 		if(bgMainClip!=null)		
 			clipMain=bgMainClip.GetComponent<AudioSource>();
 		if(bgMainClipMap!=null)
@@ -145,9 +145,9 @@ public class ScriptLoading : MonoBehaviour {
 			// In the second cycle the menu music steps down to 0.8, then 0.5, then 0.2.
 			if(counterTime==5)
 			{
-				if(bgMainClip!=null)		
+				if(clipMain!=null)		
 					clipMain.volume=0.8f;
-				if(bgMainClipMap!=null)		
+				if(clipMap!=null)		
 					clipMap.volume=0.8f;
 			}
 		}
@@ -158,9 +158,9 @@ public class ScriptLoading : MonoBehaviour {
 			titik3.renderer.enabled=false;
 			if(counterTime==6)
 			{
-				if(bgMainClip!=null)		
+				if(clipMain!=null)		
 					clipMain.volume=0.5f;
-				if(bgMainClipMap!=null)		
+				if(clipMap!=null)		
 					clipMap.volume=0.5f;					
 			}
 		}			
@@ -171,9 +171,9 @@ public class ScriptLoading : MonoBehaviour {
 			titik3.renderer.enabled=true;
 			if(counterTime==7)
 			{
-				if(bgMainClip!=null)		
+				if(clipMain!=null)		
 					clipMain.volume=0.2f;
-				if(bgMainClipMap!=null)		
+				if(clipMap!=null)		
 					clipMap.volume=0.2f;					
 			}
 		}
@@ -186,14 +186,12 @@ public class ScriptLoading : MonoBehaviour {
 			// This keeps bgGameplay's object alive through the level load.
 			DontDestroyOnLoad(bgGameplay);
 			Application.LoadLevel(levelLoad);
-			GameObject gm;
-			// If ClipBGMain is not found, ClipBGMainMap is expected to exist, because its
-			// AudioSource is removed instead.
-			gm=GameObject.Find("ClipBGMain");
-			if(gm!=null)
-				Destroy(GameObject.Find("ClipBGMain").GetComponent<AudioSource>());
+			// If ClipBGMain has no AudioSource, ClipBGMainMap's is expected to exist and is removed
+			// instead.
+			if(clipMain!=null)
+				Destroy(clipMain);
 			else
-				Destroy(GameObject.Find("ClipBGMainMap").GetComponent<AudioSource>());
+				Destroy(clipMap);
 		}
 	}
 }
