@@ -50,21 +50,21 @@ public class MapLevel : MonoBehaviour {
 
 		Uni2DSprite clearLevel=null;
 		Uni2DSprite[] star = null;
-		// 24 or more means every level is cleared, and Start returns before the star and collider
-		// setup below.
+		// 24 or more means every level is cleared: no level is the newest, so only the hiding of
+		// the newest level is skipped.
 		if(levelMax<24){
 			clearLevel = levelClear[levelMax].GetComponentInChildren<Uni2DSprite>();
 			// The third child must hold at least three star sprites.
 			star = levelClear[levelMax].transform.GetChild(2).GetComponentsInChildren<Uni2DSprite>();
-		}
 
-		if(clearLevel==null || star==null)
-			return;
-		// The newest unlocked level has no clear mark and no stars yet.
-		clearLevel.renderer.enabled=false;
-		star[0].renderer.enabled=false;
-		star[1].renderer.enabled=false;
-		star[2].renderer.enabled=false;
+			if(clearLevel==null || star==null)
+				return;
+			// The newest unlocked level has no clear mark and no stars yet.
+			clearLevel.renderer.enabled=false;
+			star[0].renderer.enabled=false;
+			star[1].renderer.enabled=false;
+			star[2].renderer.enabled=false;
+		}
 		
 		// Cleared levels show their saved stars; a value outside 0 to 3 leaves the renderers
 		// unchanged.
