@@ -146,12 +146,14 @@ public class LevelTests : Play {
 		Tap("btnNext");
 		Assert.Equal(next, Application.loadedLevelName);
 		Assert.Equal(level == 24 ? 24 : level + 1, ScriptLoading.level);
+		Assert.Equal(level == 24, Find("ClipBGGameplay").GetComponent<AudioSource>() == null);
 	}
 
 	[Theory]
 	[InlineData("btnMap", "Map")]
 	[InlineData("btnPauseMenu", "MainMenuScene")]
 	public void MapAndMenuUnpauseStopTheMusicAndLeave(string button, string scene) {
+		BtnHomeInfinity.isHomeInfonity = true;
 		EnterLevel(1);
 		Tap("btnPause");
 		Win();
@@ -160,5 +162,7 @@ public class LevelTests : Play {
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Gameplay.isPaused);
 		Assert.Null(Find("ClipBGGameplay").GetComponent<AudioSource>());
+		Host.Step();
+		Assert.True(Find(scene == "Map" ? "ClipBGMainMap" : "ClipBGMain").GetComponent<AudioSource>().isPlaying);
 	}
 }

@@ -86,12 +86,16 @@ public class MenuTests : Play {
 		Object.DontDestroyOnLoad(Scenes.Audio("ClipBGMainMap"));
 		Host.Load("MainMenuScene");
 		Host.Step();
+		AudioSource music = Find("ClipBGMain").GetComponent<AudioSource>();
+		MapLevel.isMapEscape = true;
+		Host.Load("MainMenuScene");
+		Host.Step();
 		Uni2DSprite icon = Find("btnSound").GetComponent<Uni2DSprite>();
 		Assert.Equal(1, icon.spriteAnimation.FrameIndex);
 		Tap("btnSound");
 		Assert.False(EventBtnSound.isSoundPlay);
 		Assert.Equal(0, icon.spriteAnimation.FrameIndex);
-		Assert.True(Find("ClipBGMain").GetComponent<AudioSource>().mute);
+		Assert.True(music.mute);
 		Assert.True(Find("ClipBGMainMap").GetComponent<AudioSource>().mute);
 		Host.sounds.Clear();
 		Player.Touch(TouchPhase.Began, Find("btnHelp"));
@@ -99,7 +103,24 @@ public class MenuTests : Play {
 		Tap("btnSound");
 		Assert.True(EventBtnSound.isSoundPlay);
 		Assert.Equal(1, icon.spriteAnimation.FrameIndex);
-		Assert.False(Find("ClipBGMain").GetComponent<AudioSource>().mute);
+		Assert.False(music.mute);
+	}
+
+	[Theory]
+	[InlineData("ClipBGMain", "ClipBGMainMap")]
+	[InlineData("ClipBGMainMap", "ClipBGMain")]
+	public void SoundButtonMutesTheMusicThatKeptItsSource(string removed, string playing) {
+		AudioSource old = Scenes.Audio(removed);
+		Object.DontDestroyOnLoad(old);
+		Object.Destroy(old);
+		if (playing == "ClipBGMainMap") {
+			Object.DontDestroyOnLoad(Scenes.Audio(playing));
+			MapLevel.isMapEscape = true;
+		}
+		Host.Load("MainMenuScene");
+		Host.Step();
+		Tap("btnSound");
+		Assert.True(Find(playing).GetComponent<AudioSource>().mute);
 	}
 
 	[Fact]
@@ -122,6 +143,13 @@ public class MenuTests : Play {
 		Assert.Equal("SceneLoading", Application.loadedLevelName);
 		Assert.Equal(2, ScriptLoading.level);
 		Assert.Equal("Level2", ScriptLoading.levelLoad);
+		PlayerPrefs.SetInt("level", 24);
+		PlayerPrefs.SetInt("s24", 2);
+		Host.Load("Map");
+		Host.Step();
+		Assert.Equal(new[] { true, false, false }, Stars(2));
+		Assert.Equal(new[] { false, false, false }, Stars(3));
+		Assert.Equal(new[] { true, true, false }, Stars(24));
 	}
 
 	private static bool[] Stars(int level) {
@@ -184,5 +212,26 @@ public class MenuTests : Play {
 		Assert.Null(menuMusic.gameObject.GetComponent<AudioSource>());
 		Host.Step();
 		Assert.True(Find("ClipBGGameplay").GetComponent<AudioSource>().isPlaying);
+	}
+
+	[Fact]
+	public void ALaterTripFadesTheMapMusicAndLoadsTheLevel() {
+		AudioSource menuMusic = Scenes.Audio("ClipBGMain");
+		Object.DontDestroyOnLoad(menuMusic);
+		Object.Destroy(menuMusic);
+		AudioSource mapMusic = Scenes.Audio("ClipBGMainMap");
+		Object.DontDestroyOnLoad(mapMusic);
+		mapMusic.Play();
+		ScriptLoading.levelLoad = "Level2";
+		Host.Load("SceneLoading");
+		Run(5.5f);
+		Assert.Equal(0.8f, mapMusic.volume);
+		Run(1);
+		Assert.Equal(0.5f, mapMusic.volume);
+		Run(1);
+		Assert.Equal(0.2f, mapMusic.volume);
+		Run(1);
+		Assert.Equal("Level2", Application.loadedLevelName);
+		Assert.Null(mapMusic.gameObject.GetComponent<AudioSource>());
 	}
 }

@@ -40,6 +40,7 @@ public class EventBtnMenu : MonoBehaviour {
 			MapLevel.isMapEscape=false;
 			ScriptHelp.isHelpQuit=false;
 			SceneCredit.isCreaditQuit=false;
+			BtnHomeInfinity.isHomeInfonity=false;
 			// Requires ClipBGGameplay in this scene, as the map button does.
 			Object.Destroy(GameObject.Find("ClipBGGameplay").GetComponent<AudioSource>());
 			Application.LoadLevel("MainMenuScene");

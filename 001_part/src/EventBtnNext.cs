@@ -38,6 +38,7 @@ public class EventBtnNext : MonoBehaviour {
 			// advancing.
 			if(Application.loadedLevel==24){
 				EventBtnMap.isMapLoad=true;
+				Object.Destroy(GameObject.Find("ClipBGGameplay").GetComponent<AudioSource>());
 				Application.LoadLevel("Map");
 			}
 			else if(Application.loadedLevel<Application.levelCount){

@@ -12,8 +12,8 @@ public class EventBtnSound : MonoBehaviour {
 
 	void Start () {
 		btnSound = GetComponent<Uni2DSprite>();//mengambil component Uni2DSprite
-		// Every scene using this button needs ClipBGMain; ClipBGMainMap is optional and guarded by
-		// the null check.
+		// Every scene using this button needs ClipBGMain; ClipBGMainMap is optional. The loading
+		// screen removes a kept music's AudioSource, so the null checks test the source.
 		clipBG=GameObject.Find("ClipBGMain").GetComponent<AudioSource>();
 		go=GameObject.Find("ClipBGMainMap");
 		if(go!=null) clipBGMap=GameObject.Find("ClipBGMainMap").GetComponent<AudioSource>();
@@ -22,12 +22,12 @@ public class EventBtnSound : MonoBehaviour {
 		// frame.
 		if(isSoundPlay){//saat sound on
 			btnSound.spriteAnimation.FrameIndex=1;//animasi nada on
-			clipBG.mute=false;//unmute
-			if(go!=null) clipBGMap.mute=false;
+			if(clipBG!=null) clipBG.mute=false;//unmute
+			if(clipBGMap!=null) clipBGMap.mute=false;
 		}else{
 			btnSound.spriteAnimation.FrameIndex=0;//animasi nada mati
-			clipBG.mute=true;//mute
-			if(go!=null) clipBGMap.mute=true;
+			if(clipBG!=null) clipBG.mute=true;//mute
+			if(clipBGMap!=null) clipBGMap.mute=true;
 		}
 	}
 	
@@ -40,12 +40,12 @@ public class EventBtnSound : MonoBehaviour {
 		// Reapplied every frame, so frame 1 (on) and the mute state always follow isSoundPlay.
 		if(isSoundPlay){//saat sound on
 			btnSound.spriteAnimation.FrameIndex=1;//animasi nada on
-			clipBG.mute=false;//unmute
-			if(go!=null) clipBGMap.mute=false;
+			if(clipBG!=null) clipBG.mute=false;//unmute
+			if(clipBGMap!=null) clipBGMap.mute=false;
 		}else{
 			btnSound.spriteAnimation.FrameIndex=0;//animasi nada mati
-			clipBG.mute=true;//mute
-			if(go!=null) clipBGMap.mute=true;
+			if(clipBG!=null) clipBG.mute=true;//mute
+			if(clipBGMap!=null) clipBGMap.mute=true;
 		}
 	}
 }

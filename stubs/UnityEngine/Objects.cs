@@ -94,12 +94,20 @@ namespace UnityEngine {
 			}
 		}
 
-		/// <summary>The newest live object of that name, or null.</summary>
+		/// <summary>
+		/// A live object of that name, or null. The engine guarantees no order among objects of one
+		/// name; here those kept through loads come before the scene's own, newest first within each,
+		/// as the scripts look up by name the music they keep.
+		/// </summary>
 		public static GameObject Find(string name) {
+			GameObject own = null;
 			for (int i = Host.objects.Count - 1; i >= 0; i--) {
-				if (Host.objects[i].name == name) return Host.objects[i];
+				GameObject go = Host.objects[i];
+				if (go.name != name) continue;
+				if (go.root.kept) return go;
+				own = own ?? go;
 			}
-			return null;
+			return own;
 		}
 
 		public Collider collider { get { return GetComponent<Collider>(); } }
