@@ -200,16 +200,8 @@ public class MenuTests : Play {
 		Assert.True(Shown("titik3"));
 		Run(1);
 		Assert.False(Shown("titik1"));
-		Run(1);
-		Assert.Equal(0.8f, menuMusic.volume);
-		Run(1);
-		Assert.Equal(0.5f, menuMusic.volume);
-		Run(1);
-		Assert.Equal(0.2f, menuMusic.volume);
-		Run(1);
-		Assert.Equal("Level1", Application.loadedLevelName);
+		FadesAndLoads(menuMusic, "Level1");
 		Assert.False(Gameplay.isRestart || Gameplay.isGameFinish);
-		Assert.Null(menuMusic.gameObject.GetComponent<AudioSource>());
 		Host.Step();
 		Assert.True(Find("ClipBGGameplay").GetComponent<AudioSource>().isPlaying);
 	}
@@ -224,14 +216,18 @@ public class MenuTests : Play {
 		mapMusic.Play();
 		ScriptLoading.levelLoad = "Level2";
 		Host.Load("SceneLoading");
-		Run(5.5f);
-		Assert.Equal(0.8f, mapMusic.volume);
+		Run(4.5f);
+		FadesAndLoads(mapMusic, "Level2");
+	}
+
+	/// <summary>From second 4 of the loading screen: the music steps down in seconds 5-7, then loses its source as the level loads.</summary>
+	private static void FadesAndLoads(AudioSource music, string level) {
+		foreach (float volume in new[] { 0.8f, 0.5f, 0.2f }) {
+			Run(1);
+			Assert.Equal(volume, music.volume);
+		}
 		Run(1);
-		Assert.Equal(0.5f, mapMusic.volume);
-		Run(1);
-		Assert.Equal(0.2f, mapMusic.volume);
-		Run(1);
-		Assert.Equal("Level2", Application.loadedLevelName);
-		Assert.Null(mapMusic.gameObject.GetComponent<AudioSource>());
+		Assert.Equal(level, Application.loadedLevelName);
+		Assert.Null(music.gameObject.GetComponent<AudioSource>());
 	}
 }
