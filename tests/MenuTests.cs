@@ -166,12 +166,13 @@ public class MenuTests : Play {
 	}
 
 	[Fact]
-	public void EasyPickerQueuesATappedLevelAndEscapesToTheMenu() {
-		Host.scenes.Remove("SceneLoading");
+	public void EasyPickerLoadsATappedLevelAndEscapesToTheMenu() {
 		Picker();
 		Tap("easy1");
 		Assert.Equal("LevelEasy1", ScriptLoading.levelLoad);
 		Assert.Equal("SceneLoading", Application.loadedLevelName);
+		Run(8.5f);
+		Assert.Equal("LevelEasy1", Application.loadedLevelName);
 		Picker();
 		Escape();
 		Assert.Equal("MainMenuScene", Application.loadedLevelName);

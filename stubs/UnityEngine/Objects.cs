@@ -19,9 +19,9 @@ namespace UnityEngine {
 			return obj is not null && !obj.destroyed;
 		}
 
-		/// <summary>Takes effect at the end of the frame.</summary>
+		/// <summary>Takes effect at the end of the frame; a null is nothing to destroy.</summary>
 		public static void Destroy(Object obj) {
-			Host.destroyQueue.Add(obj);
+			if (obj is not null) Host.destroyQueue.Add(obj);
 		}
 
 		/// <summary>The object (or the component's object) and its children outlive the next loads.</summary>
