@@ -145,6 +145,11 @@ public class TouchObjectEventInfinity{
 		// Reset to the rest size before the hit test, so releasing away from the button still
 		// shrinks it back.
 		obj.transform.localScale=new Vector3(sX,sY,sZ);
+		// A release ends this button's press wherever it lands, so the next release counts only
+		// after a new press on it.
+		bool isPressed=sprName==obj.gameObject.name;
+		if(status=="up" && isPressed)
+			sprName=null;
 		
 		if (Physics.Raycast (ray, out hit)) {
 			
@@ -163,7 +168,7 @@ public class TouchObjectEventInfinity{
 				if(hitObj.Contains(obj.gameObject.name)) {
 				obj.transform.localScale=new Vector3(sX,sY,sZ);
 				// A press on one button and a release on another return false.
-				if(sprName==obj.gameObject.name){
+				if(isPressed){
 				return true;}
 			
 				}

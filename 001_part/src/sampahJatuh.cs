@@ -31,23 +31,21 @@ public class sampahJatuh : MonoBehaviour {
 			}
 			
 			int x = (int)Time.timeSinceLevelLoad;
-			// True on every frame during each tenth second. isMod is set and cleared in the same
-			// frame, so timeScale grows once per frame then.
+			// True on every frame during each tenth second. isMod stays set until that second
+			// ends, so timeScale grows once in it.
 			if(x%10==0){
 				if(!isMod){
 					isMod=true;
-				}
-				
-				if(isMod){
 					Debug.Log("asf "+x);
 					
 					timeScale+=0.003f;
-					isMod=false;
 				}
 				
 				
 				
 			}
+			else
+				isMod=false;
 			
 			
 		}
