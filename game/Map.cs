@@ -21,15 +21,15 @@ public class Map : MonoBehaviour {
 	void Update () {
 		// level needs at least three entries or this indexing throws.
 		if(Lib.touchObject(level[0].gameObject))
-			setRenderVisible("LevelEasy0");
+			setLevelLoad("LevelEasy0");
 		
 		
 		if(Lib.touchObject(level[1].gameObject))
-			setRenderVisible("LevelEasy1");
+			setLevelLoad("LevelEasy1");
 
 		
 		if(Lib.touchObject(level[2].gameObject))
-			setRenderVisible("LevelEasy2");
+			setLevelLoad("LevelEasy2");
 			
 
 		// GetKey stays true every frame the key is held; on Android, Escape is the back button.
@@ -43,7 +43,7 @@ public class Map : MonoBehaviour {
 	/// <summary>
 	/// levelLoad is static, so it survives the scene change; it must be set before LoadLevel.
 	/// </summary>
-	private void setRenderVisible(string loadLevel){
+	private void setLevelLoad(string loadLevel){
 		ScriptLoading.levelLoad = loadLevel;
 		Application.LoadLevel("SceneLoading");
 	}

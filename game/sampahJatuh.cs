@@ -8,7 +8,7 @@ public class sampahJatuh : MonoBehaviour {
 	public float speed=0.1f;
 	public float spawnRate=1.5f;
 	public float timeScale=1f;
-	private float nextDFlyTime;
+	private float nextSpawnTime;
 	
 	GameObject sampah;
 	
@@ -23,11 +23,11 @@ public class sampahJatuh : MonoBehaviour {
 		
 		// Items spawn only after the six-second intro and while the state is "Gameplay".
 		if(Time.timeSinceLevelLoad > 6 && GameplayInfinity.currentState == "Gameplay"){
-			if(nextDFlyTime<Time.time){
-				SpawnDFly();
-				// nextDFlyTime starts at 0, so the first item spawns at once. After that, one
+			if(nextSpawnTime<Time.time){
+				SpawnSampah();
+				// nextSpawnTime starts at 0, so the first item spawns at once. After that, one
 				// spawns every spawnRate seconds.
-				nextDFlyTime=Time.time+spawnRate;
+				nextSpawnTime=Time.time+spawnRate;
 			}
 			
 			int x = (int)Time.timeSinceLevelLoad;
@@ -51,7 +51,7 @@ public class sampahJatuh : MonoBehaviour {
 		}
 		
 	}
-	void SpawnDFly(){
+	void SpawnSampah(){
 		// The integer upper bound is exclusive. Both prefab arrays need at least 6 entries.
 		int num=Random.Range(0,6);
 		int num1=Random.Range(0,6);

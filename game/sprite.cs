@@ -26,7 +26,7 @@ public class sprite : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Scoring relies on the names SpawnDFly gives each item and on the names of the bins and the
+	/// Scoring relies on the names SpawnSampah gives each item and on the names of the bins and the
 	/// floor.
 	/// </summary>
 	public void OnCollisionEnter(Collision other) {
