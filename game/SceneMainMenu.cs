@@ -63,7 +63,7 @@ public class SceneMainMenu : MonoBehaviour {
 
 		// Aspect ratio decides where the sound and more-games buttons sit: 1280x800 gives 1.6 and
 		// keeps them inward, while 1920x1080 gives about 1.78 and shifts them 2 units right.
-		float fscreen = (float)Screen.currentResolution.width/(float)Screen.currentResolution.height;
+		float fscreen = (float)Screen.currentResolution.width/Screen.currentResolution.height;
 		if(fscreen <= 1.5f){
 			btnSound.transform.position=new  Vector3(10.5f,-5.5f,btnSound.transform.position.z);
 			btnMoreGames.transform.position=new  Vector3(6f,-5.5f,btnMoreGames.transform.position.z);
